@@ -13,13 +13,16 @@ namespace HockeySDK {
 			// Creates a native string that this method owns; it must be released after the send on
 			// every path.
 			var nsIdentifier = NSString.CreateNative (identifier);
-			if (IsDirectBinding) {
-				global::ApiDefinition.Messaging.void_objc_msgSend_IntPtr (this.Handle, Selector.GetHandle ("configureWithIdentifier:"), nsIdentifier);
-			} else {
-				global::ApiDefinition.Messaging.void_objc_msgSendSuper_IntPtr (this.SuperHandle, Selector.GetHandle ("configureWithIdentifier:"), nsIdentifier);
+			try {
+				if (IsDirectBinding) {
+					global::ApiDefinition.Messaging.void_objc_msgSend_IntPtr (this.Handle, Selector.GetHandle ("configureWithIdentifier:"), nsIdentifier);
+				} else {
+					global::ApiDefinition.Messaging.void_objc_msgSendSuper_IntPtr (this.SuperHandle, Selector.GetHandle ("configureWithIdentifier:"), nsIdentifier);
+				}
+			} finally {
+				// Releases the string created above.
+				NSString.ReleaseNative (nsIdentifier);
 			}
-			// Releases the string created above. If the send throws, this line is skipped.
-			NSString.ReleaseNative (nsIdentifier);
 		}
 
 		// -(void)configureWithIdentifier:(NSString *)newAppIdentifier delegate:(id)delegate;
@@ -29,14 +32,17 @@ namespace HockeySDK {
 			var nsIdentifier = NSString.CreateNative (identifier);
 			// A null delegate is passed as a zero handle, which the native side receives as nil.
 			var delegateHandle = aDelegate == null ? IntPtr.Zero : aDelegate.Handle;
-			if (IsDirectBinding) {
-				global::ApiDefinition.Messaging.void_objc_msgSend_IntPtr_IntPtr (this.Handle, Selector.GetHandle ("configureWithIdentifier:delegate:"), nsIdentifier, delegateHandle);
-			} else {
-				global::ApiDefinition.Messaging.void_objc_msgSendSuper_IntPtr_IntPtr (this.SuperHandle, Selector.GetHandle ("configureWithIdentifier:delegate:"), nsIdentifier, delegateHandle);
+			try {
+				if (IsDirectBinding) {
+					global::ApiDefinition.Messaging.void_objc_msgSend_IntPtr_IntPtr (this.Handle, Selector.GetHandle ("configureWithIdentifier:delegate:"), nsIdentifier, delegateHandle);
+				} else {
+					global::ApiDefinition.Messaging.void_objc_msgSendSuper_IntPtr_IntPtr (this.SuperHandle, Selector.GetHandle ("configureWithIdentifier:delegate:"), nsIdentifier, delegateHandle);
+				}
+			} finally {
+				// The native side retains the identifier itself if it needs to keep it, so the string
+				// is released here.
+				NSString.ReleaseNative (nsIdentifier);
 			}
-			// The native side retains the identifier itself if it needs to keep it, so the string
-			// is released here.
-			NSString.ReleaseNative (nsIdentifier);
 		}
 
 		// -(void)startManager;
