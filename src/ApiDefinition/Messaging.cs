@@ -23,7 +23,7 @@ namespace ApiDefinition
 		/// </summary>
 		[DllImport ("/usr/lib/libobjc.dylib", EntryPoint="objc_msgSend")]
 		[MethodImpl (MethodImplOptions.NoInlining)]
-		public extern static IntPtr IntPtr_objc_msgSend (IntPtr receiever, IntPtr selector);
+		public extern static IntPtr IntPtr_objc_msgSend (IntPtr receiver, IntPtr selector);
 
 		#endregion
 
@@ -88,7 +88,7 @@ namespace ApiDefinition
 		/// </summary>
 		[DllImport ("/usr/lib/libobjc.dylib", EntryPoint="objc_msgSendSuper")]
 		[MethodImpl (MethodImplOptions.NoInlining)]
-		public extern static IntPtr IntPtr_objc_msgSendSuper (IntPtr receiever, IntPtr selector);
+		public extern static IntPtr IntPtr_objc_msgSendSuper (IntPtr receiver, IntPtr selector);
 
 		#endregion
 
